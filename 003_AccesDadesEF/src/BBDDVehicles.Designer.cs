@@ -6,7 +6,7 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace AccesDadesEF
+namespace AccesDadesEF.DataLayer
 {
     /// <summary>
     /// There are no comments for BBDDVehiclesEntitiesConnectionSettings in the schema.
@@ -16,7 +16,7 @@ namespace AccesDadesEF
         private ObjectSet<Marca> _Marca;
         private ObjectSet<Model> _Model;
         private ObjectSet<Oferta> _Oferta;
-        private ObjectSet<Usuaris> _Usuaris;
+        private ObjectSet<Usuari> _Usuaris;
         private ObjectSet<Vehicle> _Vehicle;
     
         #region Constructors
@@ -85,9 +85,9 @@ namespace AccesDadesEF
         /// <summary>
         /// There are no comments for Usuaris in the schema.
         /// </summary>
-        public ObjectSet<Usuaris> Usuaris
+        public ObjectSet<Usuari> Usuaris
         {
-            get  { return _Usuaris  ?? (_Usuaris = CreateObjectSet<Usuaris>("Usuaris")); }
+            get  { return _Usuaris  ?? (_Usuaris = CreateObjectSet<Usuari>("Usuaris")); }
         }
         
         /// <summary>
@@ -129,7 +129,7 @@ namespace AccesDadesEF
         /// <summary>
         /// Deprecated Method for adding a new object to the Usuaris EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToUsuaris(Usuaris usuaris)
+        public void AddToUsuaris(Usuari usuaris)
         {
             base.AddObject("Usuaris", usuaris);
         }

@@ -6,6 +6,16 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Model_Marca", "Marca", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(AccesDadesEF.DataLayer.Marca), "Model", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AccesDadesEF.DataLayer.Model), true)]
+[assembly: EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Vehicle_Model", "Model", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(AccesDadesEF.DataLayer.Model), "Vehicle", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AccesDadesEF.DataLayer.Vehicle), true)]
+[assembly: EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Vehicle_Usuaris", "Usuaris", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(AccesDadesEF.DataLayer.Usuari), "Vehicle", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AccesDadesEF.DataLayer.Vehicle), true)]
+[assembly: EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Oferta_Vehicle", "Vehicle", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(AccesDadesEF.DataLayer.Vehicle), "Oferta", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AccesDadesEF.DataLayer.Oferta), true)]
+
+#endregion
+
 namespace AccesDadesEF.DataLayer
 {
     #region Contexts
@@ -412,199 +422,6 @@ namespace AccesDadesEF.DataLayer
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Vehicle>("BBDDVehiclesModel.FK_Vehicle_Model", "Vehicle", value);
-                }
-            }
-        }
-
-        #endregion
-
-    }
-    
-    /// <summary>
-    /// No Metadata Documentation available.
-    /// </summary>
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="BBDDVehiclesModel", Name="Oferta")]
-    public partial class Oferta : EntityObject
-    {
-        #region Factory Method
-        
-        /// <summary>
-        /// Create a new Oferta object.
-        /// </summary>
-        /// <param name="codOferta">Initial value of the CodOferta property.</param>
-        /// <param name="codVehicle">Initial value of the CodVehicle property.</param>
-        public static Oferta CreateOferta(global::System.Int32 codOferta, global::System.Int32 codVehicle)
-        {
-            Oferta oferta = new Oferta();
-            oferta.CodOferta = codOferta;
-            oferta.CodVehicle = codVehicle;
-            return oferta;
-        }
-        #endregion
-        #region Primitive Properties
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
-        [DataMemberAttribute()]
-        public global::System.Int32 CodOferta
-        {
-            get
-            {
-                return _CodOferta;
-            }
-            set
-            {
-                if (_CodOferta != value)
-                {
-                    ReportPropertyChanging("CodOferta");
-                    _CodOferta = StructuralObject.SetValidValue(value);
-                    ReportPropertyChanged("CodOferta");
-                }
-            }
-        }
-        private global::System.Int32 _CodOferta;
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public global::System.Int32 CodVehicle
-        {
-            get
-            {
-                return _CodVehicle;
-            }
-            set
-            {
-                ReportPropertyChanging("CodVehicle");
-                _CodVehicle = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("CodVehicle");
-            }
-        }
-        private global::System.Int32 _CodVehicle;
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<global::System.Int32> Preu_Oferta
-        {
-            get
-            {
-                return _Preu_Oferta;
-            }
-            set
-            {
-                ReportPropertyChanging("Preu_Oferta");
-                _Preu_Oferta = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("Preu_Oferta");
-            }
-        }
-        private Nullable<global::System.Int32> _Preu_Oferta;
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String Nom_Comprador
-        {
-            get
-            {
-                return _Nom_Comprador;
-            }
-            set
-            {
-                ReportPropertyChanging("Nom_Comprador");
-                _Nom_Comprador = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("Nom_Comprador");
-            }
-        }
-        private global::System.String _Nom_Comprador;
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String Tfno_Comprador
-        {
-            get
-            {
-                return _Tfno_Comprador;
-            }
-            set
-            {
-                ReportPropertyChanging("Tfno_Comprador");
-                _Tfno_Comprador = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("Tfno_Comprador");
-            }
-        }
-        private global::System.String _Tfno_Comprador;
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String E_mail_Comprador
-        {
-            get
-            {
-                return _E_mail_Comprador;
-            }
-            set
-            {
-                ReportPropertyChanging("E_mail_Comprador");
-                _E_mail_Comprador = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("E_mail_Comprador");
-            }
-        }
-        private global::System.String _E_mail_Comprador;
-
-        #endregion
-    	#region Navigation Properties
-    
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [XmlIgnoreAttribute()]
-        [SoapIgnoreAttribute()]
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("BBDDVehiclesModel", "FK_Oferta_Vehicle", "Vehicle")]
-        public Vehicle Vehicle
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Vehicle>("BBDDVehiclesModel.FK_Oferta_Vehicle", "Vehicle").Value;
-            }
-            set
-            {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Vehicle>("BBDDVehiclesModel.FK_Oferta_Vehicle", "Vehicle").Value = value;
-            }
-        }
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [BrowsableAttribute(false)]
-        [DataMemberAttribute()]
-        public EntityReference<Vehicle> VehicleReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Vehicle>("BBDDVehiclesModel.FK_Oferta_Vehicle", "Vehicle");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Vehicle>("BBDDVehiclesModel.FK_Oferta_Vehicle", "Vehicle", value);
                 }
             }
         }

@@ -1,3 +1,13 @@
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Model_Marca", "Marca", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::AccesDadesEF.DataLayer.Marca), "Model", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::AccesDadesEF.DataLayer.Model), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Vehicle_Model", "Model", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::AccesDadesEF.DataLayer.Model), "Vehicle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::AccesDadesEF.DataLayer.Vehicle), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Vehicle_Usuaris", "Usuaris", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::AccesDadesEF.DataLayer.Usuari), "Vehicle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::AccesDadesEF.DataLayer.Vehicle), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("BBDDVehiclesModel", "FK_Oferta_Vehicle", "Vehicle", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::AccesDadesEF.DataLayer.Vehicle), "Oferta", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::AccesDadesEF.DataLayer.Oferta), true)]
+
+#endregion
+
 namespace AccesDadesEF.DataLayer
 {
     #region Entities
