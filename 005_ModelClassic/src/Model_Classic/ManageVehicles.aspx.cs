@@ -40,7 +40,7 @@ namespace Model_Classic
         /// <param name="e">events arguments</param>
         protected void ddlMarca_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int Index = ddlMarca.SelectedIndex;
+            int Index = Convert.ToInt32(ddlMarca.SelectedValue);
             LoadComboModel(Index);
         }
 

@@ -29,7 +29,7 @@ namespace Model_Classic
 
         protected void ddlMarca_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int Index = ddlMarca.SelectedIndex;
+            int Index = Convert.ToInt32(ddlMarca.SelectedValue);
             LoadComboModel(Index);
         }
 

@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="Model_Classic.Global" %>

@@ -1,0 +1,170 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace WebSite.Tests
+{
+    [Collection("site")]
+    public class ClassicPagesTests : IDisposable
+    {
+        private static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
+
+        private readonly SiteFixture site;
+        private readonly Browser browser;
+        private readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+        public ClassicPagesTests(SiteFixture site)
+        {
+            this.site = site;
+            browser = new Browser(site.BaseUrl);
+        }
+
+        public void Dispose()
+        {
+            browser.Dispose();
+        }
+
+        private void Register()
+        {
+            browser.Get("/Model_Classic/Account/Register.aspx")
+                .Post(new { UserName = user, Password = "pw", ConfirmPassword = "pw", Email = user + "@example.com" }, button: "StepNextButtonButton");
+        }
+
+        private void AddVehicle(string marca, string model, string nom, int km, int preu, string combustible, int portes, string photo = null)
+        {
+            browser.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ddlMarca = marca }, target: "ddlMarca");
+            browser.Post(new { ddlModel = model, txtVehicle = nom, txtMatricula = "M-" + nom, txtAny = 2012, txtKm = km, txtPreu = preu, ddlCombustible = combustible, ddlNumPortes = portes },
+                button: "btnAccept", fileField: "fotoUpload", fileName: photo, file: photo == null ? null : Gif);
+        }
+
+        /// <summary>
+        /// The grid row (index) of a vehicle in the page's grid, by its unique name.
+        /// </summary>
+        private int Row(string nom)
+        {
+            MatchCollection rows = Regex.Matches(browser.Html, "<tr[^>]*>\\s*<td>(.*?)</td>", RegexOptions.Singleline);
+            for (int i = 0; i < rows.Count; i++)
+                if (rows[i].Groups[1].Value == nom) return i;
+            return -1;
+        }
+
+        [Fact]
+        public void HomeHasTheMenuAndTheLoginStatus()
+        {
+            browser.Get("/");
+            foreach (string page in new[] { "Model_Classic/ManageVehicles.aspx", "Model_Classic/SearchVehicles.aspx", "Model_Classic/WebForm1.aspx", "ModelOData/ManageVehicles.aspx", "ModelOData/OfferVehicles.aspx" })
+                Assert.Contains("href=\"" + page + "\"", browser.Html);
+            Assert.Contains("Log in", browser.Text);
+
+            Register();
+            Assert.Contains("Welcome " + user, browser.Text);
+            browser.Post(target: "HeadLoginStatus$ctl00");
+            Assert.Contains("Log in", browser.Text);
+            Assert.Contains("Account/Login.aspx", browser.Get("/Model_Classic/ManageVehicles.aspx").Url);
+        }
+
+        [Fact]
+        public void RegisteringAndLoggingInSetTheUsersVehicles()
+        {
+            Register();
+            Assert.Contains("You have no vehicles.", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);
+            AddVehicle("1", "1", user, 1000, 1000, "Diesel", 3);
+
+            using (Browser other = new Browser(site.BaseUrl))
+            {
+                other.Get("/Model_Classic/Account/Login.aspx").Post(new { UserName = user, Password = "pw" }, button: "LoginButton");
+                Assert.Contains(user + " M-" + user, other.Get("/Model_Classic/ManageVehicles.aspx").Text);
+            }
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndPagesSendAnonymousUsersToIt()
+        {
+            Register();
+            using (Browser other = new Browser(site.BaseUrl))
+            {
+                other.Get("/Model_Classic/Account/Login.aspx").Post(new { UserName = user, Password = "wrong" }, button: "LoginButton");
+                Assert.Contains("Wrong user name or password.", other.Text);
+                Assert.Contains("Account/Login.aspx?ReturnUrl=%2fModel_Classic%2fManageVehicles.aspx", other.Get("/Model_Classic/ManageVehicles.aspx").Url);
+                Assert.Contains("Account/Login.aspx?ReturnUrl=%2fModel_Classic%2fWebForm1.aspx", other.Get("/Model_Classic/WebForm1.aspx").Url);
+            }
+        }
+
+        [Fact]
+        public void MyVehiclesAddWithPhotoEditAndValidation()
+        {
+            Register();
+            browser.Get("/Model_Classic/ManageVehicles.aspx");
+            Assert.False(browser.IsShown("pnlManageVehicles"));
+            browser.Post(new { ddlMarca = "3" }, target: "ddlMarca");
+            Assert.True(browser.IsShown("pnlManageVehicles"));
+            Assert.Contains("<option value=\"8\">Golf</option>", browser.Html);
+
+            string photo = user + ".gif";
+            AddVehicle("3", "8", user, 30000, 12000, "Gasolina", 5, photo);
+            Assert.Contains(user + " M-" + user + " 2012 30000 12000 Gasolina 5", browser.Text);
+            Assert.True(File.Exists(Path.Combine(site.Root, "served", "Images", photo)));
+
+            browser.Post(target: "gridMyVehicles", argument: "EditVehicle$" + Row(user));
+            Assert.True(browser.IsShown("pnlManageVehicles"));
+            Assert.Equal(new[] { user, "30000", "Gasolina", "5" }, new[] { browser.Value("txtVehicle"), browser.Value("txtKm"), browser.Value("ddlCombustible"), browser.Value("ddlNumPortes") });
+            browser.Post(new { txtKm = 31000, txtPreu = 11500, ddlCombustible = "Diesel" }, button: "btnAccept");
+            Assert.Contains(user + " M-" + user + " 2012 31000 11500 Diesel 5", browser.Text);
+
+            browser.Post(new { ddlMarca = "1" }, target: "ddlMarca");
+            browser.Post(new { ddlModel = "1", txtVehicle = "", txtMatricula = "X", txtAny = 2012, txtKm = 1, txtPreu = 1, ddlCombustible = "Diesel", ddlNumPortes = 3 }, button: "btnAccept");
+            Assert.Contains("Enter the vehicle's name.", browser.Text);
+        }
+
+        [Fact]
+        public void SearchDetailOfferAndMyOffers()
+        {
+            Register();
+            AddVehicle("2", "4", user + "a", 40000, 7000, "Diesel", 5, user + ".gif");
+            AddVehicle("2", "5", user + "b", 40000, 7000, "Diesel", 5);
+            AddVehicle("2", "4", user + "c", 40000, 7000, "Gasolina", 3);
+
+            browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "2" }, target: "ddlMarca");
+            browser.Post(new { ddlModel = "4", ddlCombustible = "Diesel", ddlNumPortes = "5", ddlPreuMin = "7000", ddlPreuMax = "7000", ddlKmMin = "40000", ddlKmMax = "40000" }, button: "btnSearch");
+            Assert.True(Row(user + "a") >= 0);
+            Assert.Equal(-1, Row(user + "b"));
+            Assert.Equal(-1, Row(user + "c"));
+
+            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + Row(user + "a"));
+            Assert.True(browser.IsShown("pnlDetailVehicle"));
+            Assert.Contains("src=\"../Images/" + user + ".gif\"", browser.Html);
+            Assert.Contains("Vehicle " + user + "a Matrícula M-" + user + "a Any 2012 Km 40000", browser.Text);
+
+            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + Row(user + "a"));
+            Assert.True(browser.IsShown("pnlOffer"));
+            browser.Post(new { txtOferta = 6500, txtNomComprador = "Joan", txtTfnoComprador = "600111222", txtEmailComprador = "joan@example.com" }, button: "btnConfirmOffer");
+
+            browser.Get("/Model_Classic/WebForm1.aspx");
+            Assert.Contains("6500 Joan 600111222 joan@example.com", browser.Text);
+            browser.Post(target: "gridMyOffers", argument: "DeleteOffer$0");
+            Assert.True(browser.IsShown("pnlConfirmDelete"));
+            browser.Post(button: "btnConfirmDelete");
+            Assert.Contains("There are no offers on your vehicles.", browser.Text);
+        }
+
+        [Fact]
+        public void DeletingAVehicleDeletesItsOffersAndAVehicleWithoutPhotoShowsThePlaceholder()
+        {
+            Register();
+            AddVehicle("5", "13", user, 1000, 1000, "Diesel", 3);
+            browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "5" }, target: "ddlMarca");
+            browser.Post(new { ddlModel = "13" }, button: "btnSearch");
+            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + Row(user));
+            Assert.Contains("src=\"../Images/default_image.gif\"", browser.Html);
+            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + Row(user));
+            browser.Post(new { txtOferta = 900, txtNomComprador = "Pere", txtTfnoComprador = "6", txtEmailComprador = "p@example.com" }, button: "btnConfirmOffer");
+
+            browser.Get("/Model_Classic/ManageVehicles.aspx").Post(target: "gridMyVehicles", argument: "DeleteVehicle$0");
+            Assert.True(browser.IsShown("pnlConfirmDelete"));
+            browser.Post(button: "btnConfirmDelete");
+            Assert.Contains("You have no vehicles.", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);
+            Assert.Contains("There are no offers on your vehicles.", browser.Get("/Model_Classic/WebForm1.aspx").Text);
+        }
+    }
+}
