@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts or stops the web site on http://127.0.0.1:PORT/ (PORT defaults to 8080):
-# fastcgi-mono-server4 serves the built folder served/ on 127.0.0.1:PORT+1, behind nginx.
+# fastcgi-mono-server4 serves the built folder served/ on 127.0.0.1:PORT+1, behind nginx, and the
+# OData stand-in (stubs/ODataService) answers on 127.0.0.1:PORT+2.
 #   ./site.sh start [PORT]    (build first: dotnet build CarSales.slnx)
 #   ./site.sh stop [PORT]
 set -eu
@@ -12,7 +13,7 @@ run=$root/.site-run/$port
 export MONO_IOMAP=all
 
 stop() {
-  for name in nginx fastcgi; do
+  for name in nginx fastcgi odata; do
     if [ -f "$run/$name.pid" ]; then
       pid=$(cat "$run/$name.pid")
       kill "$pid" 2>/dev/null || true
@@ -30,6 +31,10 @@ start)
   mkdir -p "$run/tmp" "$site/App_Data"
   [ -f "$site/App_Data/BBDDVehicles.db" ] || sqlite3 "$site/App_Data/BBDDVehicles.db" < Database/BBDDVehicles.sql
   fcgi=$((port + 1))
+  odata=$((port + 2))
+  nohup mono stubs/ODataService/bin/Debug/net48/ODataService.exe $odata "$site/App_Data" > "$run/odata.log" 2>&1 &
+  echo $! > "$run/odata.pid"
+  sed -i "s|<value>http://127.0.0.1:[0-9]*/BBDDVehicles.svc</value>|<value>http://127.0.0.1:$odata/BBDDVehicles.svc</value>|" "$site/Web.config"
   nohup fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$run/fastcgi.log" 2>&1 &
   echo $! > "$run/fastcgi.pid"
   cat > "$run/nginx.conf" <<CONF
