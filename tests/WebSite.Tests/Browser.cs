@@ -81,6 +81,26 @@ namespace WebSite.Tests
         }
 
         /// <summary>
+        /// Registers a new account, which logs it in.
+        /// </summary>
+        public Browser Register(string user)
+        {
+            return Get("/Model_Classic/Account/Register.aspx")
+                .Post(new { UserName = user, Password = "pw", ConfirmPassword = "pw", Email = user + "@example.com" }, button: "StepNextButtonButton");
+        }
+
+        /// <summary>
+        /// The index of the grid row whose first cell holds this text, or -1.
+        /// </summary>
+        public int Row(string firstCell)
+        {
+            MatchCollection rows = Regex.Matches(Html, "<tr[^>]*>\\s*<td>(.*?)</td>", RegexOptions.Singleline);
+            for (int i = 0; i < rows.Count; i++)
+                if (rows[i].Groups[1].Value == firstCell) return i;
+            return -1;
+        }
+
+        /// <summary>
         /// The value of an input, or the selected value of a list, named by its short ID.
         /// </summary>
         public string Value(string id)

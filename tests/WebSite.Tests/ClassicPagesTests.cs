@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace WebSite.Tests
@@ -25,28 +24,11 @@ namespace WebSite.Tests
             browser.Dispose();
         }
 
-        private void Register()
-        {
-            browser.Get("/Model_Classic/Account/Register.aspx")
-                .Post(new { UserName = user, Password = "pw", ConfirmPassword = "pw", Email = user + "@example.com" }, button: "StepNextButtonButton");
-        }
-
         private void AddVehicle(string marca, string model, string nom, int km, int preu, string combustible, int portes, string photo = null)
         {
             browser.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ddlMarca = marca }, target: "ddlMarca");
             browser.Post(new { ddlModel = model, txtVehicle = nom, txtMatricula = "M-" + nom, txtAny = 2012, txtKm = km, txtPreu = preu, ddlCombustible = combustible, ddlNumPortes = portes },
                 button: "btnAccept", fileField: "fotoUpload", fileName: photo, file: photo == null ? null : Gif);
-        }
-
-        /// <summary>
-        /// The grid row (index) of a vehicle in the page's grid, by its unique name.
-        /// </summary>
-        private int Row(string nom)
-        {
-            MatchCollection rows = Regex.Matches(browser.Html, "<tr[^>]*>\\s*<td>(.*?)</td>", RegexOptions.Singleline);
-            for (int i = 0; i < rows.Count; i++)
-                if (rows[i].Groups[1].Value == nom) return i;
-            return -1;
         }
 
         [Fact]
@@ -57,7 +39,7 @@ namespace WebSite.Tests
                 Assert.Contains("href=\"" + page + "\"", browser.Html);
             Assert.Contains("Log in", browser.Text);
 
-            Register();
+            browser.Register(user);
             Assert.Contains("Welcome " + user, browser.Text);
             browser.Post(target: "HeadLoginStatus$ctl00");
             Assert.Contains("Log in", browser.Text);
@@ -67,7 +49,7 @@ namespace WebSite.Tests
         [Fact]
         public void RegisteringAndLoggingInSetTheUsersVehicles()
         {
-            Register();
+            browser.Register(user);
             Assert.Contains("You have no vehicles.", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);
             AddVehicle("1", "1", user, 1000, 1000, "Diesel", 3);
 
@@ -81,7 +63,7 @@ namespace WebSite.Tests
         [Fact]
         public void LoginRefusesAWrongPasswordAndPagesSendAnonymousUsersToIt()
         {
-            Register();
+            browser.Register(user);
             using (Browser other = new Browser(site.BaseUrl))
             {
                 other.Get("/Model_Classic/Account/Login.aspx").Post(new { UserName = user, Password = "wrong" }, button: "LoginButton");
@@ -94,7 +76,7 @@ namespace WebSite.Tests
         [Fact]
         public void MyVehiclesAddWithPhotoEditAndValidation()
         {
-            Register();
+            browser.Register(user);
             browser.Get("/Model_Classic/ManageVehicles.aspx");
             Assert.False(browser.IsShown("pnlManageVehicles"));
             browser.Post(new { ddlMarca = "3" }, target: "ddlMarca");
@@ -106,7 +88,7 @@ namespace WebSite.Tests
             Assert.Contains(user + " M-" + user + " 2012 30000 12000 Gasolina 5", browser.Text);
             Assert.True(File.Exists(Path.Combine(site.Root, "served", "Images", photo)));
 
-            browser.Post(target: "gridMyVehicles", argument: "EditVehicle$" + Row(user));
+            browser.Post(target: "gridMyVehicles", argument: "EditVehicle$" + browser.Row(user));
             Assert.True(browser.IsShown("pnlManageVehicles"));
             Assert.Equal(new[] { user, "30000", "Gasolina", "5" }, new[] { browser.Value("txtVehicle"), browser.Value("txtKm"), browser.Value("ddlCombustible"), browser.Value("ddlNumPortes") });
             browser.Post(new { txtKm = 31000, txtPreu = 11500, ddlCombustible = "Diesel" }, button: "btnAccept");
@@ -120,23 +102,23 @@ namespace WebSite.Tests
         [Fact]
         public void SearchDetailOfferAndMyOffers()
         {
-            Register();
+            browser.Register(user);
             AddVehicle("2", "4", user + "a", 40000, 7000, "Diesel", 5, user + ".gif");
             AddVehicle("2", "5", user + "b", 40000, 7000, "Diesel", 5);
             AddVehicle("2", "4", user + "c", 40000, 7000, "Gasolina", 3);
 
             browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "2" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "4", ddlCombustible = "Diesel", ddlNumPortes = "5", ddlPreuMin = "7000", ddlPreuMax = "7000", ddlKmMin = "40000", ddlKmMax = "40000" }, button: "btnSearch");
-            Assert.True(Row(user + "a") >= 0);
-            Assert.Equal(-1, Row(user + "b"));
-            Assert.Equal(-1, Row(user + "c"));
+            Assert.True(browser.Row(user + "a") >= 0);
+            Assert.Equal(-1, browser.Row(user + "b"));
+            Assert.Equal(-1, browser.Row(user + "c"));
 
-            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + Row(user + "a"));
+            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + browser.Row(user + "a"));
             Assert.True(browser.IsShown("pnlDetailVehicle"));
             Assert.Contains("src=\"../Images/" + user + ".gif\"", browser.Html);
             Assert.Contains("Vehicle " + user + "a Matrícula M-" + user + "a Any 2012 Km 40000", browser.Text);
 
-            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + Row(user + "a"));
+            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user + "a"));
             Assert.True(browser.IsShown("pnlOffer"));
             browser.Post(new { txtOferta = 6500, txtNomComprador = "Joan", txtTfnoComprador = "600111222", txtEmailComprador = "joan@example.com" }, button: "btnConfirmOffer");
 
@@ -151,13 +133,13 @@ namespace WebSite.Tests
         [Fact]
         public void DeletingAVehicleDeletesItsOffersAndAVehicleWithoutPhotoShowsThePlaceholder()
         {
-            Register();
+            browser.Register(user);
             AddVehicle("5", "13", user, 1000, 1000, "Diesel", 3);
             browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "5" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "13" }, button: "btnSearch");
-            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + Row(user));
+            browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + browser.Row(user));
             Assert.Contains("src=\"../Images/default_image.gif\"", browser.Html);
-            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + Row(user));
+            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user));
             browser.Post(new { txtOferta = 900, txtNomComprador = "Pere", txtTfnoComprador = "6", txtEmailComprador = "p@example.com" }, button: "btnConfirmOffer");
 
             browser.Get("/Model_Classic/ManageVehicles.aspx").Post(target: "gridMyVehicles", argument: "DeleteVehicle$0");

@@ -88,17 +88,11 @@ namespace WebSite.Tests
             Assert.Equal(new[] { "clio" }, vehicles.GetVehiclesByUser(codUsuari).Select(v => v.Nom));
         }
 
-        private void Register(string user)
-        {
-            browser.Get("/Model_Classic/Account/Register.aspx")
-                .Post(new { UserName = user, Password = "pw", ConfirmPassword = "pw", Email = user + "@example.com" }, button: "StepNextButtonButton");
-        }
-
         [Fact]
         public void MyVehiclesPageAddsEditsAndDeletesAVehicleWithItsOffers()
         {
             string user = "o" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            Register(user);
+            browser.Register(user);
             browser.Get("/ModelOData/ManageVehicles.aspx").Post(new { ddlMarca = "4" }, target: "ddlMarca");
             Assert.Contains("<option value=\"11\">Focus</option>", browser.Html);
             browser.Post(new { ddlModel = "11", txtVehicle = user, txtMatricula = "4444DDD", txtAny = 2014, txtKm = 50000, txtPreu = 9000, ddlCombustible = "Diesel", ddlNumPortes = 5 }, button: "btnAccept");
@@ -111,8 +105,7 @@ namespace WebSite.Tests
 
             browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "4" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "11", ddlPreuMin = "8000", ddlPreuMax = "9000", ddlKmMin = "50000", ddlKmMax = "60000" }, button: "btnSearch");
-            int row = browser.Html.Split(new[] { "<td>" + user + "</td>" }, StringSplitOptions.None)[0].Split(new[] { "OfferVehicle$" }, StringSplitOptions.None).Length - 1;
-            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + row);
+            browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user));
             browser.Post(new { txtOferta = 8000, txtNomComprador = "Rosa", txtTfnoComprador = "633", txtEmailComprador = "r@example.com" }, button: "btnConfirmOffer");
             Assert.Contains("8000 Rosa 633 r@example.com", browser.Get("/ModelOData/OfferVehicles.aspx").Text);
 
@@ -127,7 +120,7 @@ namespace WebSite.Tests
         public void MyOffersPageListsAndDeletesOffers()
         {
             string user = "o" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            Register(user);
+            browser.Register(user);
             browser.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ddlMarca = "5" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "13", txtVehicle = user, txtMatricula = "Y", txtAny = 2014, txtKm = 1, txtPreu = 1, ddlCombustible = "Diesel", ddlNumPortes = 3 }, button: "btnAccept");
             int codVehicle = FindVehicle(user);
