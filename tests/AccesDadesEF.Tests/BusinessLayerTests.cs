@@ -1,5 +1,6 @@
 using System.Linq;
 using AccesDadesEF.Business_Layer;
+using AccesDadesEF.DataLayer;
 using Xunit;
 
 namespace AccesDadesEF.Tests
@@ -30,12 +31,20 @@ namespace AccesDadesEF.Tests
         }
 
         [Fact]
-        public void ValidateUserGivesTheCodeOrZeroOnAWrongPassword()
+        public void ValidateUserGivesTheCodeOrZeroOnAWrongPasswordAndNoPasswordIsStored()
         {
             BLUsuaris usuaris = new BLUsuaris();
             Assert.Equal(1, usuaris.AddUser("anna", "secret", "anna@example.com"));
+            Assert.Equal(1, usuaris.AddUser("joan", "secret", "joan@example.com"));
             Assert.True(usuaris.ValidateUser("anna", "secret") > 0);
             Assert.Equal(0, usuaris.ValidateUser("anna", "wrong"));
+
+            using (BBDDVehiclesEntities bd = new BBDDVehiclesEntities())
+            {
+                string[] stored = bd.Usuaris.Select(u => u.Password).ToArray();
+                Assert.All(stored, password => Assert.DoesNotContain("secret", password));
+                Assert.NotEqual(stored[0], stored[1]);
+            }
         }
 
         [Fact]
