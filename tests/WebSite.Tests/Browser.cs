@@ -81,11 +81,11 @@ namespace WebSite.Tests
         }
 
         /// <summary>
-        /// Registers a new account, which logs it in.
+        /// Registers a new account, which logs it in, from the page's address with a ReturnUrl if given.
         /// </summary>
-        public Browser Register(string user)
+        public Browser Register(string user, string returnUrl = null)
         {
-            return Get("/Model_Classic/Account/Register.aspx")
+            return Get("/Model_Classic/Account/Register.aspx" + (returnUrl == null ? "" : "?ReturnUrl=" + Uri.EscapeDataString(returnUrl)))
                 .Post(new { UserName = user, Password = "pw", ConfirmPassword = "pw", Email = user + "@example.com" }, button: "StepNextButtonButton");
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using Xunit;
 
 namespace WebSite.Tests
@@ -8,6 +9,11 @@ namespace WebSite.Tests
     public class ClassicPagesTests : IDisposable
     {
         private static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
+
+        /// <summary>
+        /// An uploaded photo is kept under the SHA-256 of its content, not the name it was sent with.
+        /// </summary>
+        private static readonly string GifName = BitConverter.ToString(SHA256.Create().ComputeHash(Gif)).Replace("-", "").ToLowerInvariant() + ".gif";
 
         private readonly SiteFixture site;
         private readonly Browser browser;
@@ -24,11 +30,11 @@ namespace WebSite.Tests
             browser.Dispose();
         }
 
-        private void AddVehicle(string marca, string model, string nom, int km, int preu, string combustible, int portes, string photo = null)
+        private void AddVehicle(string marca, string model, string nom, int km, int preu, string combustible, int portes, string photo = null, byte[] content = null)
         {
             browser.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ddlMarca = marca }, target: "ddlMarca");
             browser.Post(new { ddlModel = model, txtVehicle = nom, txtMatricula = "M-" + nom, txtAny = 2012, txtKm = km, txtPreu = preu, ddlCombustible = combustible, ddlNumPortes = portes },
-                button: "btnAccept", fileField: "fotoUpload", fileName: photo, file: photo == null ? null : Gif);
+                button: "btnAccept", fileField: "fotoUpload", fileName: photo, file: photo == null ? null : content ?? Gif);
         }
 
         [Fact]
@@ -74,6 +80,22 @@ namespace WebSite.Tests
         }
 
         [Fact]
+        public void ReturnAddressIsFollowedOnlyAsAPathOnThisSite()
+        {
+            string fullUrl = site.BaseUrl + "/Model_Classic/SearchVehicles.aspx";
+            browser.Register(user, fullUrl);
+            Assert.Equal(site.BaseUrl + "/", browser.Url);
+            browser.Post(target: "HeadLoginStatus$ctl00");
+
+            browser.Get("/Model_Classic/Account/Login.aspx?ReturnUrl=" + Uri.EscapeDataString(fullUrl)).Post(new { UserName = user, Password = "pw" }, button: "LoginButton");
+            Assert.Equal(site.BaseUrl + "/Home.aspx", browser.Url);
+            browser.Post(target: "HeadLoginStatus$ctl00");
+
+            browser.Get("/Model_Classic/WebForm1.aspx").Post(new { UserName = user, Password = "pw" }, button: "LoginButton");
+            Assert.Equal(site.BaseUrl + "/Model_Classic/WebForm1.aspx", browser.Url);
+        }
+
+        [Fact]
         public void MyVehiclesAddWithPhotoEditAndValidation()
         {
             browser.Register(user);
@@ -86,7 +108,7 @@ namespace WebSite.Tests
             string photo = user + ".gif";
             AddVehicle("3", "8", user, 30000, 12000, "Gasolina", 5, photo);
             Assert.Contains(user + " M-" + user + " 2012 30000 12000 Gasolina 5", browser.Text);
-            Assert.True(File.Exists(Path.Combine(site.Root, "served", "Images", photo)));
+            Assert.True(File.Exists(Path.Combine(site.Root, "served", "Images", GifName)));
 
             browser.Post(target: "gridMyVehicles", argument: "EditVehicle$" + browser.Row(user));
             Assert.True(browser.IsShown("pnlManageVehicles"));
@@ -104,8 +126,9 @@ namespace WebSite.Tests
         {
             browser.Register(user);
             AddVehicle("2", "4", user + "a", 40000, 7000, "Diesel", 5, user + ".gif");
-            AddVehicle("2", "5", user + "b", 40000, 7000, "Diesel", 5);
-            AddVehicle("2", "4", user + "c", 40000, 7000, "Gasolina", 3);
+            AddVehicle("2", "5", user + "b", 40000, 7000, "Diesel", 5, user + ".txt");
+            AddVehicle("2", "4", user + "c", 40000, 7000, "Gasolina", 3, user + ".gif", new byte[] { 1, 2, 3 });
+            Assert.False(File.Exists(Path.Combine(site.Root, "served", "Images", user + ".txt")));
 
             browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "2" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "4", ddlCombustible = "Diesel", ddlNumPortes = "5", ddlPreuMin = "7000", ddlPreuMax = "7000", ddlKmMin = "40000", ddlKmMax = "40000" }, button: "btnSearch");
@@ -115,7 +138,8 @@ namespace WebSite.Tests
 
             browser.Post(target: "gridSearchVehicles", argument: "DetailVehicle$" + browser.Row(user + "a"));
             Assert.True(browser.IsShown("pnlDetailVehicle"));
-            Assert.Contains("src=\"../Images/" + user + ".gif\"", browser.Html);
+            Assert.Contains("src=\"../Images/" + GifName + "\"", browser.Html);
+            Assert.Equal(Gif, File.ReadAllBytes(Path.Combine(site.Root, "served", "Images", GifName)));
             Assert.Contains("Vehicle " + user + "a Matrícula M-" + user + "a Any 2012 Km 40000", browser.Text);
 
             browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user + "a"));
@@ -131,7 +155,7 @@ namespace WebSite.Tests
         }
 
         [Fact]
-        public void DeletingAVehicleDeletesItsOffersAndAVehicleWithoutPhotoShowsThePlaceholder()
+        public void OnlyTheOwnerEditsOrDeletesAVehicleWithItsOffersAndAVehicleWithoutPhotoShowsThePlaceholder()
         {
             browser.Register(user);
             AddVehicle("5", "13", user, 1000, 1000, "Diesel", 3);
@@ -142,7 +166,19 @@ namespace WebSite.Tests
             browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user));
             browser.Post(new { txtOferta = 900, txtNomComprador = "Pere", txtTfnoComprador = "6", txtEmailComprador = "p@example.com" }, button: "btnConfirmOffer");
 
-            browser.Get("/Model_Classic/ManageVehicles.aspx").Post(target: "gridMyVehicles", argument: "DeleteVehicle$0");
+            string codOferta = browser.Get("/Model_Classic/WebForm1.aspx").Post(target: "gridMyOffers", argument: "DeleteOffer$0").Value("ihCodOferta");
+            string codVehicle = browser.Get("/Model_Classic/ManageVehicles.aspx").Post(target: "gridMyVehicles", argument: "DeleteVehicle$0").Value("ihCodVehicle");
+            using (Browser other = new Browser(site.BaseUrl))
+            {
+                other.Register(user + "x");
+                other.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ihCodVehicle = codVehicle }, button: "btnConfirmDelete");
+                other.Post(new { ihOperacio = "EditarVehicle", ihCodVehicle = codVehicle, txtVehicle = "x", txtMatricula = "x", txtAny = 2000, txtKm = 1, txtPreu = 1, ddlCombustible = "Gasolina", ddlNumPortes = 5 }, button: "btnAccept");
+                other.Get("/Model_Classic/WebForm1.aspx").Post(new { ihCodOferta = codOferta }, button: "btnConfirmDelete");
+            }
+            Assert.Contains("900 Pere 6 p@example.com", browser.Get("/Model_Classic/WebForm1.aspx").Text);
+            Assert.Contains(user + " M-" + user + " 2012 1000 1000 Diesel 3", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);
+
+            browser.Post(target: "gridMyVehicles", argument: "DeleteVehicle$0");
             Assert.True(browser.IsShown("pnlConfirmDelete"));
             browser.Post(button: "btnConfirmDelete");
             Assert.Contains("You have no vehicles.", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);

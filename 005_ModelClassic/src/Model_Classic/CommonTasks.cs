@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Security.Cryptography;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -29,6 +31,11 @@ namespace Model_Classic
         public const Int32 cKmMax = 300000;
         public const Int32 cPreuMin = 0;
         public const Int32 cPreuMax = 300000;
+
+        /// <summary>
+        /// The picture types a vehicle's photo may have.
+        /// </summary>
+        private static readonly string[] cPictureExtensions = { ".gif", ".jpg", ".jpeg", ".png" };
 
         /// <summary>
         /// Rebuilds the make list from the data layer. The value is CodMarca, shown as Nom, with a
@@ -173,6 +180,36 @@ namespace Model_Classic
             ddlKm.Items.Insert(23, new ListItem(" 300000 Km ", "300000"));
         }
 
+        /// <summary>
+        /// The name an uploaded vehicle photo is kept under in Images/: the SHA-256 of its content
+        /// with its picture extension, so the sender chooses neither the name nor a type that the
+        /// server would run, and no upload replaces another vehicle's photo. Null when no picture
+        /// came.
+        /// </summary>
+        public string PictureFileName(HttpPostedFile postedFile)
+        {
+            if (postedFile == null)
+                return null;
+            string extension = Path.GetExtension(postedFile.FileName).ToLowerInvariant();
+            if (Array.IndexOf(cPictureExtensions, extension) < 0)
+                return null;
+            postedFile.InputStream.Position = 0;
+            using (SHA256 sha = SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(postedFile.InputStream)).Replace("-", String.Empty).ToLowerInvariant() + extension;
+        }
+
+        /// <summary>
+        /// Whether a return address stays on this site: a path from its root ("/..." or "~/..."),
+        /// not another host's address ("http://...", "//host" or "/\host").
+        /// </summary>
+        public bool IsLocalUrl(string url)
+        {
+            if (String.IsNullOrEmpty(url))
+                return false;
+            if (url.StartsWith("~/"))
+                return true;
+            return url[0] == '/' && (url.Length == 1 || (url[1] != '/' && url[1] != '\\'));
+        }
 
     }//class
 

@@ -135,7 +135,8 @@ namespace Model_Classic
         /// <param name="e">Arguments</param>
         protected void fotoUpload_UploadedComplete(object sender, AjaxControlToolkit.AsyncFileUploadEventArgs e)
         {
-            string fileName = Path.GetFileName(fotoUpload.PostedFile.FileName);
+            CommonTasks objCommon = new CommonTasks();
+            string fileName = objCommon.PictureFileName(fotoUpload.PostedFile);
             if (String.IsNullOrEmpty(fileName))
                 return;
             fotoUpload.SaveAs(Path.Combine(Path.Combine(Request.PhysicalApplicationPath, "Images"), fileName));
@@ -230,16 +231,18 @@ namespace Model_Classic
             string combustible, int portes)
         {
             BLVehicle objVehicle = new BLVehicle();
+            CommonTasks objCommon = new CommonTasks();
             string newPic = "/Images/";
             int codModel = -1;
             bool ok = false;
 
             try
             {
-                if (fotoUpload.PostedFile == null)
+                string picture = objCommon.PictureFileName(fotoUpload.PostedFile);
+                if (picture == null)
                     newPic += cDefaultImage;
                 else
-                    newPic += Path.GetFileName(fotoUpload.PostedFile.FileName);
+                    newPic += picture;
 
                 codModel = Convert.ToInt32(ihCodModel.Value);
                 ok = objVehicle.AddVehicle(codModel, codUsuari, nom, newPic, any, matricula, km, preu, combustible, portes);
@@ -266,17 +269,20 @@ namespace Model_Classic
             string combustible, int portes)
         {
             BLVehicle objVehicle = new BLVehicle();
+            CommonTasks objCommon = new CommonTasks();
             string newFoto = string.Empty;
             int codModel = -1;
             bool ok = false;
 
             try
             {
-                if (fotoUpload.PostedFile != null)
-                    newFoto = "/Images/" + Path.GetFileName(fotoUpload.PostedFile.FileName);
+                string picture = objCommon.PictureFileName(fotoUpload.PostedFile);
+                if (picture != null)
+                    newFoto = "/Images/" + picture;
 
                 codModel = Convert.ToInt32(ihCodVehicle.Value);
-                ok = objVehicle.UpdateVehicle(codModel, nom, newFoto, any, matricula, km, preu, combustible, portes);
+                if (IsOwnVehicle(codModel))
+                    ok = objVehicle.UpdateVehicle(codModel, nom, newFoto, any, matricula, km, preu, combustible, portes);
                 if (ok)
                         LoadGridVehicles();
             }//try
@@ -292,8 +298,9 @@ namespace Model_Classic
         /// <param name="row"> Grid table row</param>
         private void ShowEditVehicle(GridViewRow row)
         {
-            txtVehicle.Text = row.Cells[0].Text;
-            txtMatricula.Text = row.Cells[1].Text;
+            // The cells hold HTML (an empty one holds &nbsp;), and the text boxes take plain text.
+            txtVehicle.Text = HttpUtility.HtmlDecode(row.Cells[0].Text).Trim();
+            txtMatricula.Text = HttpUtility.HtmlDecode(row.Cells[1].Text).Trim();
             txtAny.Text = row.Cells[2].Text;
             txtKm.Text = row.Cells[3].Text;
             txtPreu.Text = row.Cells[4].Text;
@@ -333,7 +340,8 @@ namespace Model_Classic
 
             try
             {
-                ok = objVehicle.DeleteVehicle(codVehicle);
+                if (IsOwnVehicle(codVehicle))
+                    ok = objVehicle.DeleteVehicle(codVehicle);
                 if (ok)
                     LoadGridVehicles();
             }//try
@@ -341,6 +349,18 @@ namespace Model_Classic
             {
                 throw ex;
             }//catch
+        }
+
+        /// <summary>
+        /// Whether the vehicle is one of the session user's: its code comes back from the page's
+        /// hidden field, so it is checked before the vehicle is changed or deleted.
+        /// </summary>
+        /// <param name="codVehicle">vehicle code</param>
+        private bool IsOwnVehicle(int codVehicle)
+        {
+            BLVehicle objVehicle = new BLVehicle();
+            VehicleDS.VehicleDataTable dtVehicle = objVehicle.GetVehicleByCode(codVehicle);
+            return dtVehicle.Rows.Count == 1 && Convert.ToInt32(dtVehicle.Rows[0]["CodUsuari"]) == Convert.ToInt32(Context.Session["codUsuari"]);
         }
 
         #endregion

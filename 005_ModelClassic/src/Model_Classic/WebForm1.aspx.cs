@@ -66,7 +66,10 @@ namespace Model_Classic
 
             try
             {
-                objOferta.DeleteOffer(codOferta);
+                // Only an offer on one of the session user's vehicles is deleted: its code comes
+                // back from the page's hidden field.
+                if (objOferta.GetOffers(Convert.ToInt32(Context.Session["codUsuari"])).Select("CodOferta = " + codOferta).Length == 1)
+                    objOferta.DeleteOffer(codOferta);
             }//try
             catch (Exception ex)
             {

@@ -19,5 +19,17 @@ namespace Model_Classic.Account
             RegisterHyperLink.NavigateUrl =
               "Register.aspx?ReturnUrl=" + HttpUtility.UrlEncode(Request.QueryString["ReturnUrl"]);
         }
+
+        /// <summary>
+        /// The login control goes on to the ReturnUrl as it is; one outside this site is not
+        /// followed, and the user goes to the default page instead.
+        /// </summary>
+        protected void LoginUser_LoggedIn(object sender, EventArgs e)
+        {
+            string returnUrl = Request.QueryString["ReturnUrl"];
+            CommonTasks objCommon = new CommonTasks();
+            if (!String.IsNullOrEmpty(returnUrl) && !objCommon.IsLocalUrl(returnUrl))
+                Response.Redirect(FormsAuthentication.DefaultUrl);
+        }
     }//Login class
 }//namespace

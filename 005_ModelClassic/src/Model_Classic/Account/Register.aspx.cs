@@ -12,8 +12,10 @@ namespace Model_Classic.Account
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-
-            RegisterUser.ContinueDestinationPageUrl = Request.QueryString["ReturnUrl"];
+            // A return address outside this site is dropped, so a new user is sent home instead.
+            string returnUrl = Request.QueryString["ReturnUrl"];
+            CommonTasks objCommon = new CommonTasks();
+            RegisterUser.ContinueDestinationPageUrl = objCommon.IsLocalUrl(returnUrl) ? returnUrl : null;
         }
 
         /// <summary>
