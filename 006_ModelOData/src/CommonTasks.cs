@@ -128,7 +128,8 @@ namespace ModelOData
         {
 
             ddlKm.Items.Clear();
-            ddlKm.Items.Insert(0, new ListItem(primerElement , "0"));
+            // El primer element té un valor propi perquè en tornar la pàgina no es confongui amb " 0 Km "
+            ddlKm.Items.Insert(0, new ListItem(primerElement , "-1"));
             ddlKm.Items.Insert(1, new ListItem(" 0 Km ", "0") );
             ddlKm.Items.Insert(2, new ListItem(" 1000 Km ", "1000") );
             ddlKm.Items.Insert(3, new ListItem(" 2500 Km ", "2500") );

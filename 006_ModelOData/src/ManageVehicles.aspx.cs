@@ -146,7 +146,10 @@ namespace ModelOData
         /// <param name="e"></param>
         protected void fotoUpload_UploadedComplete(object sender, AsyncFileUploadEventArgs e)
         {
-            fotoUpload.SaveAs(Request.PhysicalApplicationPath + "\\Images\\" + Path.GetFileName(fotoUpload.PostedFile.FileName));
+            // Només es desa una imatge, amb el nom que en dona el seu contingut
+            string fileName = new Model_Classic.CommonTasks().PictureFileName(fotoUpload.PostedFile);
+            if (fileName != null)
+                fotoUpload.SaveAs(Request.PhysicalApplicationPath + "\\Images\\" + fileName);
         }
 
 
@@ -248,8 +251,9 @@ namespace ModelOData
             try
             {
                 // Obtenir path de l'imatge a partir del resource
-                if (fotoUpload.PostedFile == null) foto += cDefaultImage;
-                else foto += Path.GetFileName(fotoUpload.PostedFile.FileName);
+                string picture = new Model_Classic.CommonTasks().PictureFileName(fotoUpload.PostedFile);
+                if (picture == null) foto += cDefaultImage;
+                else foto += picture;
                 codModel = Convert.ToInt32(ihCodModel.Value);
                 // Afegir el vehicle
                 resultAdd = blVehicle.AddVehicle(codModel, codUsuari, nom, foto, any, matricula, km, preu, combustible, portes);
@@ -283,11 +287,12 @@ namespace ModelOData
             try            {
 
                 // Obtenir path de l'imatge a partir del resource
-                if (fotoUpload.PostedFile != null ) foto = "/Images/" + Path.GetFileName(fotoUpload.PostedFile.FileName);
+                string picture = new Model_Classic.CommonTasks().PictureFileName(fotoUpload.PostedFile);
+                if (picture != null) foto = "/Images/" + picture;
                 codVehicle = Convert.ToInt32(ihCodVehicle.Value);
 
-                // Actualitzar el vehicle
-                result = blVehicle.UpdateVehicle(codVehicle, codUsuari, nom, foto, any, matricula, km, preu, combustible, portes);
+                // Actualitzar el vehicle, si és de l'usuari
+                if (IsOwnVehicle(codVehicle)) result = blVehicle.UpdateVehicle(codVehicle, codUsuari, nom, foto, any, matricula, km, preu, combustible, portes);
                 
                 // Si s'ha actualitzat el vehicle actualitzar el grid
                 if (result) LoadGridVehicles();
@@ -302,8 +307,9 @@ namespace ModelOData
         /// <param name="row"></param>
         private void ShowEditVehicle(GridViewRow row)
         {
-            txtVehicle.Text = row.Cells[0].Text;
-            txtMatricula.Text = row.Cells[1].Text;
+            // Les cel·les tenen HTML (una de buida, &nbsp;) i els textbox, text
+            txtVehicle.Text = HttpUtility.HtmlDecode(row.Cells[0].Text).Trim();
+            txtMatricula.Text = HttpUtility.HtmlDecode(row.Cells[1].Text).Trim();
             txtAny.Text = row.Cells[2].Text;
             txtKm.Text = row.Cells[3].Text;
             txtPreu.Text = row.Cells[4].Text;
@@ -345,13 +351,25 @@ namespace ModelOData
 
             try
             {
-                // Esborrar el vehicle
-                result = blVehicle.DeleteVehicle(codVehicle);
+                // Esborrar el vehicle, si és de l'usuari
+                if (IsOwnVehicle(codVehicle)) result = blVehicle.DeleteVehicle(codVehicle);
 
                 // Si s'ha esborrat actualitzar el grid
                 if (result) LoadGridVehicles();
             }
             catch (Exception ex) { throw ex; }
+        }
+
+
+        /// <summary>
+        /// Si el vehicle és de l'usuari de la sessió: el codi torna del camp ocult de la pàgina,
+        /// per això es comprova abans de modificar o esborrar el vehicle
+        /// </summary>
+        /// <param name="codVehicle"></param>
+        private bool IsOwnVehicle(int codVehicle)
+        {
+            BLVehicle blVehicle = new BLVehicle();
+            return blVehicle.GetVehiclesByUser(Convert.ToInt32(HttpContext.Current.Session["codUsuari"])).Exists(v => v.CodVehicle == codVehicle);
         }
         #endregion
     }

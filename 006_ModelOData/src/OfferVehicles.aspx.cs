@@ -61,7 +61,11 @@ namespace ModelOData
             BLOferta blOferta = new BLOferta();
             try
             {
-                blOferta.DeleteOffer(codOferta);
+                // Només s'esborra una oferta d'un vehicle de l'usuari de la sessió: el codi torna
+                // del camp ocult de la pàgina
+                List<Oferta> ofertas = blOferta.GetOffers(Convert.ToInt32(HttpContext.Current.Session["codUsuari"]));
+                if (ofertas != null && ofertas.Exists(o => o.CodOferta == codOferta))
+                    blOferta.DeleteOffer(codOferta);
             }
             catch (Exception ex) { throw ex; }
         }

@@ -90,6 +90,17 @@ namespace WebSite.Tests
         }
 
         /// <summary>
+        /// Confirms on these pages the delete and the edit of a vehicle and the delete of an offer,
+        /// their codes carried in the pages' hidden fields.
+        /// </summary>
+        public void ConfirmChanges(string manageVehicles, string myOffers, string codVehicle, string codOferta)
+        {
+            Get(manageVehicles).Post(new { ihCodVehicle = codVehicle }, button: "btnConfirmDelete");
+            Post(new { ihOperacio = "EditarVehicle", ihCodVehicle = codVehicle, txtVehicle = "x", txtMatricula = "x", txtAny = 2000, txtKm = 1, txtPreu = 1, ddlCombustible = "Gasolina", ddlNumPortes = 5 }, button: "btnAccept");
+            Get(myOffers).Post(new { ihCodOferta = codOferta }, button: "btnConfirmDelete");
+        }
+
+        /// <summary>
         /// The index of the grid row whose first cell holds this text, or -1.
         /// </summary>
         public int Row(string firstCell)

@@ -171,9 +171,7 @@ namespace WebSite.Tests
             using (Browser other = new Browser(site.BaseUrl))
             {
                 other.Register(user + "x");
-                other.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ihCodVehicle = codVehicle }, button: "btnConfirmDelete");
-                other.Post(new { ihOperacio = "EditarVehicle", ihCodVehicle = codVehicle, txtVehicle = "x", txtMatricula = "x", txtAny = 2000, txtKm = 1, txtPreu = 1, ddlCombustible = "Gasolina", ddlNumPortes = 5 }, button: "btnAccept");
-                other.Get("/Model_Classic/WebForm1.aspx").Post(new { ihCodOferta = codOferta }, button: "btnConfirmDelete");
+                other.ConfirmChanges("/Model_Classic/ManageVehicles.aspx", "/Model_Classic/WebForm1.aspx", codVehicle, codOferta);
             }
             Assert.Contains("900 Pere 6 p@example.com", browser.Get("/Model_Classic/WebForm1.aspx").Text);
             Assert.Contains(user + " M-" + user + " 2012 1000 1000 Diesel 3", browser.Get("/Model_Classic/ManageVehicles.aspx").Text);

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using ModelOData.Business_Layer;
 using Xunit;
@@ -81,9 +82,12 @@ namespace WebSite.Tests
             Assert.Equal(new object[] { 6000, "Joan", "600", "joan@example.com" },
                 new object[] { offer.Preu_Oferta, offer.Nom_Comprador, offer.Tfno_Comprador, offer.E_mail_Comprador });
             Assert.True(ofertes.DeleteOffer(offer.CodOferta));
+            Assert.False(ofertes.DeleteOffer(offer.CodOferta));
             Assert.Equal(new[] { megane }, ofertes.GetOffers(codUsuari).Select(o => o.CodVehicle));
 
             Assert.True(vehicles.DeleteVehicle(megane));
+            Assert.False(vehicles.DeleteVehicle(megane));
+            Assert.False(vehicles.UpdateVehicle(megane, codUsuari, "megane", string.Empty, 2013, "B-1", 41000, 6500, "Gasolina", 3));
             Assert.Empty(ofertes.GetOffers(codUsuari));
             Assert.Equal(new[] { "clio" }, vehicles.GetVehiclesByUser(codUsuari).Select(v => v.Nom));
         }
@@ -95,19 +99,34 @@ namespace WebSite.Tests
             browser.Register(user);
             browser.Get("/ModelOData/ManageVehicles.aspx").Post(new { ddlMarca = "4" }, target: "ddlMarca");
             Assert.Contains("<option value=\"11\">Focus</option>", browser.Html);
-            browser.Post(new { ddlModel = "11", txtVehicle = user, txtMatricula = "4444DDD", txtAny = 2014, txtKm = 50000, txtPreu = 9000, ddlCombustible = "Diesel", ddlNumPortes = 5 }, button: "btnAccept");
+            browser.Post(new { ddlModel = "11", txtVehicle = user, txtMatricula = "4444DDD", txtAny = 2014, txtKm = 50000, txtPreu = 9000, ddlCombustible = "Diesel", ddlNumPortes = 5 }, button: "btnAccept",
+                fileField: "fotoUpload", fileName: user + ".txt", file: new byte[] { 1 });
             Assert.Contains(user + " 4444DDD 2014 50000 9000 Diesel 5", browser.Text);
+            Assert.False(File.Exists(Path.Combine(site.Root, "served", "Images", user + ".txt")));
 
             browser.Post(target: "gridMyVehicles", argument: "EditVehicle$0");
             Assert.Equal(user, browser.Value("txtVehicle"));
-            browser.Post(new { txtKm = 51000, txtPreu = 8800 }, button: "btnAccept");
+            byte[] photo = Guid.NewGuid().ToByteArray();
+            browser.Post(new { txtKm = 51000, txtPreu = 8800 }, button: "btnAccept", fileField: "fotoUpload", fileName: user + ".gif", file: photo);
             Assert.Contains(user + " 4444DDD 2014 51000 8800 Diesel 5", browser.Text);
+            string foto = FindVehicle(user).Foto;
+            Assert.DoesNotContain(user, foto);
+            Assert.Equal(photo, File.ReadAllBytes(Path.Combine(site.Root, "served") + foto));
 
             browser.Get("/Model_Classic/SearchVehicles.aspx").Post(new { ddlMarca = "4" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "11", ddlPreuMin = "8000", ddlPreuMax = "9000", ddlKmMin = "50000", ddlKmMax = "60000" }, button: "btnSearch");
             browser.Post(target: "gridSearchVehicles", argument: "OfferVehicle$" + browser.Row(user));
             browser.Post(new { txtOferta = 8000, txtNomComprador = "Rosa", txtTfnoComprador = "633", txtEmailComprador = "r@example.com" }, button: "btnConfirmOffer");
             Assert.Contains("8000 Rosa 633 r@example.com", browser.Get("/ModelOData/OfferVehicles.aspx").Text);
+
+            string codOferta = browser.Post(target: "gridMyOffers", argument: "DeleteOffer$0").Value("ihCodOferta");
+            using (Browser other = new Browser(site.BaseUrl))
+            {
+                other.Register(user + "x");
+                other.ConfirmChanges("/ModelOData/ManageVehicles.aspx", "/ModelOData/OfferVehicles.aspx", FindVehicle(user).CodVehicle.ToString(), codOferta);
+            }
+            Assert.Contains("8000 Rosa 633 r@example.com", browser.Get("/ModelOData/OfferVehicles.aspx").Text);
+            Assert.Contains(user + " 4444DDD 2014 51000 8800 Diesel 5", browser.Get("/ModelOData/ManageVehicles.aspx").Text);
 
             browser.Get("/ModelOData/ManageVehicles.aspx").Post(target: "gridMyVehicles", argument: "DeleteVehicle$0");
             Assert.True(browser.IsShown("pnlConfirmDelete"));
@@ -123,7 +142,7 @@ namespace WebSite.Tests
             browser.Register(user);
             browser.Get("/Model_Classic/ManageVehicles.aspx").Post(new { ddlMarca = "5" }, target: "ddlMarca");
             browser.Post(new { ddlModel = "13", txtVehicle = user, txtMatricula = "Y", txtAny = 2014, txtKm = 1, txtPreu = 1, ddlCombustible = "Diesel", ddlNumPortes = 3 }, button: "btnAccept");
-            int codVehicle = FindVehicle(user);
+            int codVehicle = FindVehicle(user).CodVehicle;
             Assert.True(ofertes.AddOffer(codVehicle, 700, "Pere", "6", "p@example.com"));
             Assert.True(ofertes.AddOffer(codVehicle, 800, "Marta", "7", "m@example.com"));
 
@@ -136,10 +155,10 @@ namespace WebSite.Tests
             Assert.Contains("800 Marta 7 m@example.com", browser.Text);
         }
 
-        private int FindVehicle(string nom)
+        private ModelOData.BBDDVehiclesClientProxy.Vehicle FindVehicle(string nom)
         {
             var ctx = new ModelOData.BBDDVehiclesClientProxy.BBDDVehiclesEntities(new Uri("http://127.0.0.1:" + (site.Port + 2) + "/BBDDVehicles.svc"));
-            return ctx.Vehicles.Where(v => v.Nom == nom).ToList().Single().CodVehicle;
+            return ctx.Vehicles.Where(v => v.Nom == nom).ToList().Single();
         }
     }
 }

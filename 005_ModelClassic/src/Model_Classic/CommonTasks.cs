@@ -25,8 +25,8 @@ namespace Model_Classic
         /// </summary>
         public const Int32 cKmMin = 0;
         /// <summary>
-        /// The top price and mileage entries (300000) match these maximums, and the neutral value
-        /// "0" matches the minimums; keep them aligned when the lists change.
+        /// The top price and mileage entries (300000) match these maximums, and the neutral entries
+        /// stand for these bounds; keep them aligned when the lists change.
         /// </summary>
         public const Int32 cKmMax = 300000;
         public const Int32 cPreuMin = 0;
@@ -148,13 +148,13 @@ namespace Model_Classic
         }
 
         /// <summary>
-        /// The neutral entry and " 0 Km " both carry the value "0", so SelectedValue alone cannot
-        /// tell them apart; only SelectedIndex can.
+        /// The neutral entry carries "-1", not the "0" of " 0 Km ": a postback selects the first
+        /// entry with the posted value, so with one value " 0 Km " would come back as the neutral one.
         /// </summary>
         public void LoadComboKm(DropDownList ddlKm, string primerElement)
         {
             ddlKm.Items.Clear();
-            ddlKm.Items.Insert(0, new ListItem(primerElement, "0"));
+            ddlKm.Items.Insert(0, new ListItem(primerElement, "-1"));
             ddlKm.Items.Insert(1, new ListItem(" 0 Km ", "0"));
             ddlKm.Items.Insert(2, new ListItem(" 1000 Km ", "1000"));
             ddlKm.Items.Insert(3, new ListItem(" 2500 Km ", "2500"));

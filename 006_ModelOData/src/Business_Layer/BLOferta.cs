@@ -50,9 +50,10 @@ namespace ModelOData.Business_Layer
             try
             {
                 var ofertas = new BBDDVehiclesClientProxy.BBDDVehiclesEntities(new Uri(Properties.Settings.Default.ServiceURI));
-                // First() throws when no offer has this code, so the null check below never sees
-                // null and a missing offer surfaces as an exception, not false.
-                BBDDVehiclesClientProxy.Oferta oferta = (from o in ofertas.Ofertas where o.CodOferta == codOferta select o).First();
+                // The service answers 404 for a code that no offer has (already deleted): read as no
+                // offer, it gives null, so the method returns false.
+                ofertas.IgnoreResourceNotFoundException = true;
+                BBDDVehiclesClientProxy.Oferta oferta = (from o in ofertas.Ofertas where o.CodOferta == codOferta select o).FirstOrDefault();
                 if (oferta != null)
                 {
                     ofertas.DeleteObject(oferta);

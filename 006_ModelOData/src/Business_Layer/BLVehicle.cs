@@ -73,8 +73,10 @@ namespace ModelOData.Business_Layer
             try
             {
                 var ctx = new BBDDVehiclesEntities(new Uri(Properties.Settings.Default.ServiceURI));
-                // First() throws when no vehicle has this code.
-                Vehicle vehicle = (from v in ctx.Vehicles where v.CodVehicle == codVehicle select v).First();
+                // The service answers 404 for a code that no vehicle has (already deleted): read as no
+                // vehicle, it gives null, so the method returns false.
+                ctx.IgnoreResourceNotFoundException = true;
+                Vehicle vehicle = (from v in ctx.Vehicles where v.CodVehicle == codVehicle select v).FirstOrDefault();
                 if (vehicle != null)
                 {
                     vehicle.CodUsuari = codUsuari;
@@ -109,7 +111,8 @@ namespace ModelOData.Business_Layer
                 blOferta.DeleteVehicleOffers(codVehicle);
 
                 var ctx = new BBDDVehiclesEntities(new Uri(Properties.Settings.Default.ServiceURI));
-                Vehicle vehicle = (from v in ctx.Vehicles where v.CodVehicle == codVehicle select v).First();
+                ctx.IgnoreResourceNotFoundException = true;
+                Vehicle vehicle = (from v in ctx.Vehicles where v.CodVehicle == codVehicle select v).FirstOrDefault();
                 if (vehicle != null)
                 {
                     ctx.DeleteObject(vehicle);
