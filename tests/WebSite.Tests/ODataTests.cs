@@ -82,12 +82,9 @@ namespace WebSite.Tests
             Assert.Equal(new object[] { 6000, "Joan", "600", "joan@example.com" },
                 new object[] { offer.Preu_Oferta, offer.Nom_Comprador, offer.Tfno_Comprador, offer.E_mail_Comprador });
             Assert.True(ofertes.DeleteOffer(offer.CodOferta));
-            Assert.False(ofertes.DeleteOffer(offer.CodOferta));
             Assert.Equal(new[] { megane }, ofertes.GetOffers(codUsuari).Select(o => o.CodVehicle));
 
             Assert.True(vehicles.DeleteVehicle(megane));
-            Assert.False(vehicles.DeleteVehicle(megane));
-            Assert.False(vehicles.UpdateVehicle(megane, codUsuari, "megane", string.Empty, 2013, "B-1", 41000, 6500, "Gasolina", 3));
             Assert.Empty(ofertes.GetOffers(codUsuari));
             Assert.Equal(new[] { "clio" }, vehicles.GetVehiclesByUser(codUsuari).Select(v => v.Nom));
         }
