@@ -40,8 +40,8 @@ namespace Model_Classic
         /// <param name="e">events arguments</param>
         protected void ddlMarca_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int Index = Convert.ToInt32(ddlMarca.SelectedValue);
-            LoadComboModel(Index);
+            int codMarca = Convert.ToInt32(ddlMarca.SelectedValue);
+            LoadComboModel(codMarca);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Model_Classic
             BLVehicle objVehicle = new BLVehicle();
             CommonTasks objCommon = new CommonTasks();
             string newFoto = string.Empty;
-            int codModel = -1;
+            int codVehicle = -1;
             bool ok = false;
 
             try
@@ -280,9 +280,9 @@ namespace Model_Classic
                 if (picture != null)
                     newFoto = "/Images/" + picture;
 
-                codModel = Convert.ToInt32(ihCodVehicle.Value);
-                if (IsOwnVehicle(codModel))
-                    ok = objVehicle.UpdateVehicle(codModel, nom, newFoto, any, matricula, km, preu, combustible, portes);
+                codVehicle = Convert.ToInt32(ihCodVehicle.Value);
+                if (IsOwnVehicle(codVehicle))
+                    ok = objVehicle.UpdateVehicle(codVehicle, nom, newFoto, any, matricula, km, preu, combustible, portes);
                 if (ok)
                         LoadGridVehicles();
             }//try

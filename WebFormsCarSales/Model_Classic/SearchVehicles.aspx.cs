@@ -29,8 +29,8 @@ namespace Model_Classic
 
         protected void ddlMarca_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int Index = Convert.ToInt32(ddlMarca.SelectedValue);
-            LoadComboModel(Index);
+            int codMarca = Convert.ToInt32(ddlMarca.SelectedValue);
+            LoadComboModel(codMarca);
         }
 
         protected void btnSearch_Click(object sender, EventArgs e)
@@ -130,10 +130,10 @@ namespace Model_Classic
             int codModel = 0;
             int? numPortes = null;
             string combustible = null;
-            int kmdesde = 0;
-            int kmfins = 300000;
-            int preuDesde = 0;
-            int preuFins = 300000;
+            int kmdesde = CommonTasks.cKmMin;
+            int kmfins = CommonTasks.cKmMax;
+            int preuDesde = CommonTasks.cPreuMin;
+            int preuFins = CommonTasks.cPreuMax;
 
             try
             {

@@ -30,10 +30,10 @@ namespace ModelOData.Business_Layer
                 oferta.Tfno_Comprador =telefonComprador;
                 oferta.E_mail_Comprador=emailComprador;
                 ctx.AddObject("Ofertas", oferta);
-                System.Data.Services.Client.DataServiceResponse test = ctx.SaveChanges();
+                System.Data.Services.Client.DataServiceResponse response = ctx.SaveChanges();
                 // Only the first operation response is checked; a 201 means the service created
                 // the row, and any other status makes the method return false without throwing.
-                if ((test.First().StatusCode == 201))
+                if ((response.First().StatusCode == 201))
                     result = 1;                    
             }
             catch (Exception e)
@@ -49,15 +49,15 @@ namespace ModelOData.Business_Layer
             int result = 0;
             try
             {
-                var ofertas = new BBDDVehiclesClientProxy.BBDDVehiclesEntities(new Uri(Properties.Settings.Default.ServiceURI));
+                var ctx = new BBDDVehiclesClientProxy.BBDDVehiclesEntities(new Uri(Properties.Settings.Default.ServiceURI));
                 // The service answers 404 for a code that no offer has (already deleted): read as no
                 // offer, it gives null, so the method returns false.
-                ofertas.IgnoreResourceNotFoundException = true;
-                BBDDVehiclesClientProxy.Oferta oferta = (from o in ofertas.Ofertas where o.CodOferta == codOferta select o).FirstOrDefault();
+                ctx.IgnoreResourceNotFoundException = true;
+                BBDDVehiclesClientProxy.Oferta oferta = (from o in ctx.Ofertas where o.CodOferta == codOferta select o).FirstOrDefault();
                 if (oferta != null)
                 {
-                    ofertas.DeleteObject(oferta);
-                    ofertas.SaveChanges();
+                    ctx.DeleteObject(oferta);
+                    ctx.SaveChanges();
                     result=1;
                 }
             }
